@@ -71,6 +71,60 @@ namespace Freehand_DLL {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809348)]
         public virtual extern bool doit([MarshalAs(UnmanagedType.BStr), In()] string fileName);
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __Freehand_Class_StartJobEventHandler __Freehand_Class_Event_StartJob;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event __Freehand_Class_EndJobEventHandler __Freehand_Class_Event_EndJob;
+    }
+
+    /// <summary>
+    /// The coclass interface; new Freehand_Class() makes the component.
+    /// </summary>
+    [ComImport()]
+    [Guid("20F26AF8-F420-4FB4-AE26-BDFDD58C4357")]
+    [CoClass(typeof(Freehand_ClassClass))]
+    public interface @Freehand_Class : Freehand_DLL._Freehand_Class, Freehand_DLL.__Freehand_Class_Event {
+    }
+
+    /// <summary>
+    /// The events of the __Freehand_Class source interface.
+    /// </summary>
+    [ComEventInterface(typeof(Freehand_DLL.__Freehand_Class), typeof(Freehand_DLL.__Freehand_Class_EventProvider))]
+    [TypeLibType(((short)(16)))]
+    [ComVisible(false)]
+    public interface @__Freehand_Class_Event {
+
+        event __Freehand_Class_StartJobEventHandler __Freehand_Class_Event_StartJob;
+
+        event __Freehand_Class_EndJobEventHandler __Freehand_Class_Event_EndJob;
+    }
+
+    /// <summary>
+    /// Advises one sink helper on the component; on Mono a caller creates it.
+    /// </summary>
+    public sealed class @__Freehand_Class_EventProvider : Freehand_DLL.__Freehand_Class_Event {
+
+        private __Freehand_Class_SinkHelper m_sink;
+
+        public @__Freehand_Class_EventProvider(object @component) {
+            Guid @iid = typeof(Freehand_DLL.__Freehand_Class).GUID;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint @point;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(@component)).FindConnectionPoint(ref @iid, out @point);
+            this.m_sink = new __Freehand_Class_SinkHelper();
+            @point.Advise(this.m_sink, out this.m_sink.m_dwCookie);
+        }
+
+        public event __Freehand_Class_StartJobEventHandler __Freehand_Class_Event_StartJob {
+            add { this.m_sink.m_StartJobDelegate += value; }
+            remove { this.m_sink.m_StartJobDelegate -= value; }
+        }
+
+        public event __Freehand_Class_EndJobEventHandler __Freehand_Class_Event_EndJob {
+            add { this.m_sink.m_EndJobDelegate += value; }
+            remove { this.m_sink.m_EndJobDelegate -= value; }
+        }
     }
 
     [ComImport()]
